@@ -1,0 +1,26 @@
+using UnityEngine;
+
+public class AboutActive : MonoBehaviour
+{
+		public GameObject go;
+		public static bool isAbout = false;
+
+		// Update is called once per frame
+		void Update ()
+		{
+				if (isAbout && Input.GetKeyDown (KeyCode.Escape)) {
+						isAbout = false;
+						go.SetActive (false);
+						BackButtonClose.i = 2;
+				}
+		}
+
+		void OnMouseDown ()
+		{
+				if (!SettingActive.isSetting && !BackButtonClose.isBackButtonActive) {
+						BackButtonClose.i = 2;
+						isAbout = true;
+						go.SetActive (true);
+				}
+		}
+}
