@@ -50,7 +50,7 @@ public class FetchAd : MonoBehaviour
         RaycastHit rayHit;
         if(Physics.Raycast(ray, out rayHit))
         {
-            if(rayHit.collider.tag == "ad")
+            if(rayHit.collider == collider)
             {            
                 if(ChangeText.TopAdLink().Contains("http://"))
                 {

@@ -49,8 +49,8 @@ public class FetchAdB : MonoBehaviour
         RaycastHit rayHit;
         if(Physics.Raycast(ray, out rayHit))
         {
-            // Any collider tagged ad passes this check, not only this banner's own.
-            if(rayHit.collider.tag == "ad")
+            // Only a hit on this banner's own collider opens its link.
+            if(rayHit.collider == collider)
             {            
                 if(ChangeText.BottomAdLink().Contains("http://"))
                 {
