@@ -166,6 +166,9 @@ public class MenuTests : SceneTest
 		Frames (2);
 		Press (KeyCode.Escape);
 		Assert.False (back.go.activeSelf || BackButtonClose.isBackButtonActive || settings.go.activeSelf);
+		AboutActive.isAbout = false;
+		Press (KeyCode.Escape);
+		Assert.True (back.go.activeSelf);
 	}
 
 	[Fact]

@@ -17,7 +17,8 @@ public abstract class SceneTest
 		Input.touches = new Touch[0];
 		Application.platform = RuntimePlatform.WindowsPlayer;
 		Application.openedURLs.Clear ();
-		SettingActive.isSetting = AboutActive.isAbout = BackButtonClose.isBackButtonActive = GamePauseScreen.GamePause = false;
+		SettingActive.isSetting = AboutActive.isAbout = BackButtonClose.isBackButtonActive = false;
+		GamePauseScreen.GamePause = InteractObjManager.ScoreCount = false;
 		BackButtonClose.i = 0;
 		Engine.Frame ();
 	}
