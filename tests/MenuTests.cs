@@ -28,9 +28,9 @@ public class MenuTests : SceneTest
 			Assert.Equal ("" + n, button.transform.FindChild ("Text").gameObject.GetComponent<TextMesh> ().text);
 			Assert.Equal ("" + n, button.transform.FindChild ("TextShadow").gameObject.GetComponent<TextMesh> ().text);
 		}
-		Program.Click (buttons [4].gameObject);
+		Click (buttons [4]);
 		Assert.Equal ("menu", Application.loadedLevelName);
-		Program.Click (buttons [2].gameObject);
+		Click (buttons [2]);
 		Assert.Equal ("3", Application.loadedLevelName);
 	}
 
