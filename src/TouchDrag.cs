@@ -73,15 +73,17 @@ public class TouchDrag : MonoBehaviour
 
 		void OnMouseUp ()
 		{			 
-				countdownTimer = 1;  //countdown started
+				if (touch_active == true) {
+						countdownTimer = 1;  //countdown started
 
-				// After release, the block can never be dragged again.
-				touch_active = false;// some time only one box can be drag and drop ,not two 
-				touchdownActive = true;
+						// After release, the block can never be dragged again.
+						touch_active = false;// some time only one box can be drag and drop ,not two 
+						touchdownActive = true;
 
-				// It now falls and collides with the ball.
-				rigidbody.useGravity = true;
-				transform.collider.isTrigger = false;
+						// It now falls and collides with the ball.
+						rigidbody.useGravity = true;
+						transform.collider.isTrigger = false;
+				}
 
 		}
 }

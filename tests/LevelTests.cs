@@ -35,6 +35,9 @@ public class LevelTests : SceneTest
 		Mouse (1, 1.8f);
 		Mouse (3, 4);
 		Assert.Equal (new Vector3 (1, 1.8f, 0), block.transform.position);
+		Input.mouseHeld = false;
+		Frames (20);
+		Assert.Equal (2, Physics.OverlapSphere (manager.transform.position, 0.1f).Length);
 	}
 
 	[Fact]
