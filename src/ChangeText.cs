@@ -13,8 +13,8 @@ public class ChangeText
 
     private static AndroidJavaObject playerActivityContext = null;
     /// <summary>
-    /// Call this before GetGoogleId, which hands the stored activity to the plugin. Until this
-    /// runs, that activity is null.
+    /// Call this before GetGoogleId, which hands the stored activity to the plugin, and RunAd,
+    /// which reads the device id through it. Until this runs, that activity is null.
     /// </summary>
     public static void SendContext()
     {
@@ -26,7 +26,8 @@ public class ChangeText
                 playerActivityContext = UnityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
             }
 
-            // A missing activity is only logged, so later calls still go out with a null context.
+            // A missing activity is only logged: GetGoogleId still goes out with a null context,
+            // and RunAd fails.
             if(playerActivityContext == null){
                 Debug.Log("Not Worked");
             }
@@ -41,7 +42,8 @@ public class ChangeText
     }
     public static string IMEI()
     {
-        AndroidJavaObject activity = new AndroidJavaObject("android.telephony.TelephonyManager");
+        // The telephony manager can't be constructed: the activity hands it out as its "phone" service.
+        AndroidJavaObject activity = playerActivityContext.Call<AndroidJavaObject>("getSystemService", "phone");
         return activity.Call<string>("getDeviceId");
     }
     public static string RunAd(int CID, int PID)

@@ -236,14 +236,16 @@ public class MenuTests : SceneTest
 		TextWriter output = Console.Out;
 		var log = new StringWriter ();
 		Console.SetOut (log);
+		AdActivity.sentDeviceId = null;
 		ChangeText.SendContext ();
 		ChangeText.GetGoogleId ();
-		ChangeText.RunAd (1, 2);
+		// The device id is read through the activity: with none, no ad request goes out.
+		Assert.Throws<NullReferenceException> (() => ChangeText.RunAd (1, 2));
 		Console.SetOut (output);
 		UnityPlayer.currentActivity = activity;
 		Assert.Contains ("Not Worked", log.ToString ());
-		Assert.Equal ("", AdActivity.sentAdId);
-		Assert.Equal (TelephonyManager.deviceId, AdActivity.sentDeviceId);
+		Assert.Equal ("", ChangeText.GoogleAdId);
+		Assert.Null (AdActivity.sentDeviceId);
 	}
 
 	[Fact]

@@ -4,6 +4,6 @@ namespace com.unity3d.player
 {
 	public class UnityPlayer
 	{
-		public static object currentActivity = new object ();
+		public static object currentActivity = new android.app.Activity ();
 	}
 }
