@@ -19,7 +19,7 @@ public class FetchAd : MonoBehaviour
         MainScript.localAdShowReady = true;
     }
     
-    void FixedUpdate()
+    void Update()
     {
         if(Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
         {

@@ -19,7 +19,7 @@ public class FetchAdB : MonoBehaviour
         // Shares the ready flag with FetchAd, so this can flip it before the top image loads.
         MainScript.localAdShowReady = true;
     }
-    void FixedUpdate()
+    void Update()
     {
         if(Application.platform == RuntimePlatform.IPhonePlayer || Application.platform == RuntimePlatform.Android)
         {

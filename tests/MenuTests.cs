@@ -266,13 +266,17 @@ public class MenuTests : SceneTest
 		Assert.True (MainScript.localAdShowReady);
 		Click (top);
 		Assert.Equal (new[] { "http://top.example/" }, Application.openedURLs);
+		// Paused: a frame with no fixed step still takes the tap.
+		Time.timeScale = 0;
+		Click (bottom);
+		Assert.Equal (new[] { "http://top.example/", "http://bottom.example/" }, Application.openedURLs);
 		Application.platform = RuntimePlatform.Android;
 		AdActivity.bottom.link = "market://details";
 		Input.touches = new[] { new Touch { position = Camera.main.WorldToScreenPoint (bottom.transform.position), phase = TouchPhase.Moved } };
 		Engine.Frame ();
 		Input.touches [0].phase = TouchPhase.Began;
 		Engine.Frame ();
-		Assert.Equal (new[] { "http://top.example/", MainScript.defaultURL }, Application.openedURLs);
+		Assert.Equal (new[] { "http://top.example/", "http://bottom.example/", MainScript.defaultURL }, Application.openedURLs);
 	}
 
 	// Serves two requests on 127.0.0.1, answering each with its path.
