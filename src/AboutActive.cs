@@ -11,14 +11,14 @@ public class AboutActive : MonoBehaviour
 				if (isAbout && Input.GetKeyDown (KeyCode.Escape)) {
 						isAbout = false;
 						go.SetActive (false);
-						BackButtonClose.i = 2;
+						BackButtonClose.escapeIgnoredFrames = 2;
 				}
 		}
 
 		void OnMouseDown ()
 		{
 				if (!SettingActive.isSetting && !BackButtonClose.isBackButtonActive) {
-						BackButtonClose.i = 2;
+						BackButtonClose.escapeIgnoredFrames = 2;
 						isAbout = true;
 						go.SetActive (true);
 				}

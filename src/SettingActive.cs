@@ -22,7 +22,7 @@ public class SettingActive : MonoBehaviour
 						RaycastHit hittedObj;
 				
 						if (this.collider.Raycast (hitRay, out hittedObj, 1000)) {
-								BackButtonClose.i=2;
+								BackButtonClose.escapeIgnoredFrames=2;
 								isSetting=true;
 								go.SetActive (true);
 

@@ -16,7 +16,7 @@ public class SettingPopupback : MonoBehaviour
 				if (Input.GetKeyDown (KeyCode.Escape)) {
 						SettingActive.isSetting=false;
 						this.gameObject.SetActive (false);
-						BackButtonClose.i=2;
+						BackButtonClose.escapeIgnoredFrames=2;
 	
 				}		
 		}

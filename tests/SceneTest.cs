@@ -19,7 +19,7 @@ public abstract class SceneTest
 		Application.openedURLs.Clear ();
 		SettingActive.isSetting = AboutActive.isAbout = BackButtonClose.isBackButtonActive = false;
 		GamePauseScreen.GamePause = InteractObjManager.ScoreCount = false;
-		BackButtonClose.i = 0;
+		BackButtonClose.escapeIgnoredFrames = 0;
 		Engine.Frame ();
 	}
 
