@@ -27,9 +27,9 @@ public class ScoreLoop : MonoBehaviour
 
 
 				// Rounds to a whole number for display and saving.
-				float temp = Mathf.Round (score * 1) / 1;
-				ScoreGloble = temp;
+				float roundedScore = Mathf.Round (score);
+				ScoreGloble = roundedScore;
 		
-				mesh.text = "" + temp; //score is float to convert it to int , minus decimal 
+				mesh.text = "" + roundedScore; //score is float to convert it to int , minus decimal 
 		}
 }
