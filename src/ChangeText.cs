@@ -43,8 +43,8 @@ public class ChangeText
     public static string IMEI()
     {
         // The telephony manager can't be constructed: the activity hands it out as its "phone" service.
-        AndroidJavaObject activity = playerActivityContext.Call<AndroidJavaObject>("getSystemService", "phone");
-        return activity.Call<string>("getDeviceId");
+        AndroidJavaObject telephonyManager = playerActivityContext.Call<AndroidJavaObject>("getSystemService", "phone");
+        return telephonyManager.Call<string>("getDeviceId");
     }
     public static string RunAd(int CID, int PID)
     {

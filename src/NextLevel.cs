@@ -18,18 +18,18 @@ public class NextLevel : MonoBehaviour
 		
 						if (this.collider.Raycast (hitRay, out hittedObj, 1000)) {
 								string currentLevelName = Application.loadedLevelName;
-								int myLeLvl;
+								int levelNumber;
 								// If the scene name is not a number, TryParse gives 0 and the next
 								// level is "1".
-								int.TryParse (currentLevelName, out myLeLvl);
+								int.TryParse (currentLevelName, out levelNumber);
 				
-								myLeLvl = myLeLvl + 1;
+								levelNumber = levelNumber + 1;
 								
 				
 								// From scene "7" this loads "8". After "30", it returns to the
 								// menu.
-								if (myLeLvl <= 30) {
-										Application.LoadLevel ("" + myLeLvl);
+								if (levelNumber <= 30) {
+										Application.LoadLevel ("" + levelNumber);
 								} else {
 				
 										Application.LoadLevel ("menu");

@@ -8,15 +8,15 @@ public class OpenNewLevel : MonoBehaviour
 		{
 
 				string currentLevelName = Application.loadedLevelName;
-				int myLeLvl;
-				int.TryParse (currentLevelName, out myLeLvl);
-				int temp = PlayerPrefs.GetInt ("OpenLevel", 1); //saved game level and if we are currentlevel then open the next
+				int levelNumber;
+				int.TryParse (currentLevelName, out levelNumber);
+				int openLevel = PlayerPrefs.GetInt ("OpenLevel", 1); //saved game level and if we are currentlevel then open the next
 				// Only finishing the highest unlocked level unlocks a new one. With OpenLevel 5,
 				// finishing 5 saves 6, and replaying 3 leaves it at 5.
-				if (myLeLvl >= temp) {
-						myLeLvl++;
+				if (levelNumber >= openLevel) {
+						levelNumber++;
 				
-						PlayerPrefs.SetInt ("OpenLevel", myLeLvl);
+						PlayerPrefs.SetInt ("OpenLevel", levelNumber);
 				}
 		}
 	

@@ -21,10 +21,10 @@ public class SimpleClicktoLoad : MonoBehaviour
 				
 								// Needs an object named "pause1" with GamePauseScreen in the
 								// scene.
-								GameObject crr = GameObject.Find ("pause1");
+								GameObject pauseObject = GameObject.Find ("pause1");
 				
-								GamePauseScreen g = (GamePauseScreen)crr.GetComponent ("GamePauseScreen");
-								g.golerp = false;
+								GamePauseScreen pauseScreen = (GamePauseScreen)pauseObject.GetComponent ("GamePauseScreen");
+								pauseScreen.golerp = false;
 								// timeScale persists across scene loads, so a paused game would
 								// stay frozen unless it is reset before loading.
 								Time.timeScale = 1;
