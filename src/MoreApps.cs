@@ -21,7 +21,7 @@ public class MoreApps : MonoBehaviour
 				
 						if (this.collider.Raycast (hitRay, out hittedObj, 1000)) {
 					 
-								Application.OpenURL ("https://play.google.com/store/apps/developer?id=Sample+Studio");
+								Application.OpenURL (MainScript.defaultURL);
 			         
 
 
