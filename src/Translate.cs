@@ -18,7 +18,7 @@ public class Translate : MonoBehaviour
 		void Update ()
 		{
 				
-				if ((GamePauseScreen.GamePause == false)) {
+				if (GamePauseScreen.GamePause == false) {
 						// Counts unpaused frames, not seconds.
 						timeCounter++;
 				
@@ -31,7 +31,7 @@ public class Translate : MonoBehaviour
 			
 						}
 			
-						if ((GamePauseScreen.GamePause == false)) {//if game is paused then not move
+						if (GamePauseScreen.GamePause == false) {//if game is paused then not move
 				
 								transform.position = new Vector3 (transform.position.x + step, transform.position.y, transform.position.z);
 				
